@@ -17,6 +17,11 @@ namespace Example
                 Color color = Additioanal.GetMessageColor(message.MessageType);
                 Console.WriteLine(message.MessageTypeText + ": " + message.MessageText + " (" + color.R + ", " + color.G + ", " + color.B + ")");
             }
+            if (args.Length > 0)
+            {
+                Mail.btnSendMailOnline("user@mailhost.example", "Куратор", "ООО \"Дорога\"", "+7 900 000-00-00", args[0]);
+                Console.WriteLine("Support request sent.");
+            }
         }
     }
 }

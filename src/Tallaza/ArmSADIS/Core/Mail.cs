@@ -65,14 +65,12 @@ namespace Tallaza.ArmSADIS.Core
 			sb.Append("<div><b>Роль пользователя: </b><span>" + System.Net.WebUtility.HtmlEncode(userRole) + "</span></div>");
 			sb.Append("<div><b>Организация: </b><span>" + System.Net.WebUtility.HtmlEncode(orgName) + "</span></div>");
 			sb.Append("<div><b>Контактная информация: </b><span>" + System.Net.WebUtility.HtmlEncode(userInfo) + "</span></div><br />");
-			// Encoding keeps line breaks as raw newlines, which HTML collapses, so multi-line text
-			// shows on one line.
-			sb.Append("<div>" + System.Net.WebUtility.HtmlEncode(bodyText) + "</div>");
+			sb.Append("<div>" + System.Net.WebUtility.HtmlEncode(bodyText).Replace("\n", "<br />") + "</div>");
 
 			byte[] attach = attachFile;
 			string attachName = attachFileName;
 
-			Send(sb.ToString(), "support-sender@mailhost.example", "smtp.yandex.ru", "<SMTP_PASSWORD>", "support-desk@mailhost.example",
+			Send(sb.ToString(), "support-sender@mailhost.example", Environment.GetEnvironmentVariable("SMTP_SERVER") ?? "smtp.yandex.ru", "<SMTP_PASSWORD>", "support-desk@mailhost.example",
 				"ПМ САДиС. Техническая поддержка", attach, attachName);
 		}
 	}
