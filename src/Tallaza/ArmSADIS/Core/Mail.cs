@@ -11,7 +11,7 @@ namespace Tallaza.ArmSADIS.Core
 			try
 			{
 				//Create a message and fill it accordingly
-				System.Net.Mail.MailMessage mm = new System.Net.Mail.MailMessage();
+				using System.Net.Mail.MailMessage mm = new System.Net.Mail.MailMessage();
 				mm.From = new System.Net.Mail.MailAddress(from);
 				mm.To.Add(new System.Net.Mail.MailAddress(mailto));
 				mm.Subject = caption;
@@ -29,7 +29,7 @@ namespace Tallaza.ArmSADIS.Core
 
 				}
 
-				System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
+				using System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
 				smtpClient.Host = smtpServer;
 				// Port 587 with EnableSsl starts TLS on the plain connection rather than
 				// connecting over implicit SSL.
@@ -41,9 +41,6 @@ namespace Tallaza.ArmSADIS.Core
 				smtpClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
 
 				smtpClient.Send(mm);
-				// Reached only when Send succeeds; after a failure the message and its attachment
-				// stream stay undisposed.
-				mm.Dispose();
 			}
 			catch (System.Net.Mail.SmtpException ex)
 			{
