@@ -64,11 +64,8 @@ namespace Tallaza.ArmSADIS.Core
 			sb.Append("<div><b>Контактная информация: </b><span>" + System.Net.WebUtility.HtmlEncode(userInfo) + "</span></div><br />");
 			sb.Append("<div>" + System.Net.WebUtility.HtmlEncode(bodyText).Replace("\n", "<br />") + "</div>");
 
-			byte[] attach = attachFile;
-			string attachName = attachFileName;
-
 			Send(sb.ToString(), "support-sender@mailhost.example", Environment.GetEnvironmentVariable("SMTP_SERVER") ?? "smtp.yandex.ru", "<SMTP_PASSWORD>", "support-desk@mailhost.example",
-				"ПМ САДиС. Техническая поддержка", attach, attachName);
+				"ПМ САДиС. Техническая поддержка", attachFile, attachFileName);
 		}
 	}
 };
