@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Tallaza.ArmSADIS.Core;
 
 namespace Tallaza.ArmSADIS.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using Tallaza.ArmSADIS.Core;
 
 namespace Tallaza.ArmSADIS.Core.ModuleUser.Journal.Models
 {
